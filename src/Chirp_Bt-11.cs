@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using DRAVERIX.View;
 
 namespace DRAVERIX
 {

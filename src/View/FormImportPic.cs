@@ -1,7 +1,6 @@
 namespace DRAVERIX.View
 {
     using DRAVERIX;
-    using DRAVERIX.Operation;
     using System;
     using System.ComponentModel;
     using System.Drawing;
