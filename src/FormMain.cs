@@ -247,7 +247,7 @@ namespace DRAVERIX
                 if (line != "")
                     sb.AppendLine(line);
             }
-            File.WriteAllText(fileName, sb.ToString(), Encoding.UTF8);
+            File.WriteAllText(fileName, sb.ToString(), new UTF8Encoding(false));
         }
 
         private Button NewButton(string text, int index, EventHandler click)
