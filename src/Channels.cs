@@ -267,7 +267,7 @@ namespace DRAVERIX
         Channel[] channelList = Array.ConvertAll(new Channel[990], _ => new Channel());
 
         // 文件头
-        String[] arrayZoneName = { "ZoneOne", "ZoneTwo", "ZoneThree", "ZoneFour", "ZoneFive", "ZoneSix", "ZoneSeven", "ZoneEight", "ZoneNine", "ZoneTen" };
+        String[] arrayZoneName = { "ZoneOne", "ZoneTwo", "ZoneThree", "ZoneFour", "ZoneFive", "ZoneSix", "ZoneSeven", "ZoneEight", "ZoneNine", "ZoneTen", "ZoneEleven", "ZoneTwelve", "ZoneThirteen", "ZoneFourteen", "ZoneFifteen" };
 
         public Channel[] ChannelList { get => channelList; set => channelList = value; }
         public string[] ArrayZoneName { get => arrayZoneName; set => arrayZoneName = value; }

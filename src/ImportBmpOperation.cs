@@ -202,6 +202,7 @@ namespace DRAVERIX
                             bufBmpData[byteBmpData++] = (byte)de;
                         }
                     }
+                    bitmap.Dispose();
                 }
                 else//其它为 1x16 RGB方式 两个字节一个像素
                 {
@@ -233,6 +234,8 @@ namespace DRAVERIX
                             bufBmpData[byteBmpData++] = (byte)(c >> 8);
                         }
                     }
+                    bitmap.Dispose();
+                    dbmp24.Dispose();
                 }
                 return true;
             }
@@ -418,10 +421,12 @@ namespace DRAVERIX
                             {
                                 sP.Read(bytesToRecv, 1, 5);
                                 // The payload length is big-endian at offsets 4 and 5. Payload and
-                                // two CRC bytes are read only once all of them are available.
+                                // two CRC bytes are awaited until the reply timeout, then read.
                                 int LEN = bytesToRecv[4];
                                 LEN <<= 8;
                                 LEN |= bytesToRecv[5];
+                                while (sP.BytesToRead < (LEN + 2) && !flagRetry)
+                                    Thread.Sleep(1);
                                 if (sP.BytesToRead >= (LEN + 2))
                                 {
                                     sP.Read(bytesToRecv, 6, LEN + 2);

@@ -123,6 +123,7 @@ namespace DRAVERIX
             }
             catch(Exception)
             {
+                timer.Stop();
                 return false;
             }
         }
@@ -362,9 +363,6 @@ namespace DRAVERIX
                             // Waits until the whole 68-byte reply is buffered before reading it.
                             if (sP.BytesToRead >= 4 + bufTxData[3])
                             {
-                                timer.Stop();
-                                resetRetryCount();
-
                                 sP.Read(bufRxData, 0, 4 + bufTxData[3]);
 
                                 if (enableEncrypt)
@@ -392,9 +390,12 @@ namespace DRAVERIX
                                 }
 
                                 // A reply whose echoed address differs from the request is
-                                // ignored, and the step keeps waiting.
+                                // ignored, and the step keeps waiting with the timeout running.
                                 if (this.bufRxData[1] == this.bufTxData[1] && this.bufRxData[2] == this.bufTxData[2])
                                 {
+                                    timer.Stop();
+                                    resetRetryCount();
+
                                     // Two 32-byte records: the first and second halves of the
                                     // payload.
                                     byte[][] arr = Array.ConvertAll(new byte[2], a => Array.ConvertAll(new byte[32], b => (byte)0x00));
@@ -411,7 +412,7 @@ namespace DRAVERIX
                                             // Two channel records per block. chNumber reaches 990
                                             // by the end, so ChannelList must hold at least that
                                             // many entries.
-                                            GetCHInfo_Parameter(radioData.channelData.ChannelList[chNumber++], arr[i]);
+                                            GetCHInfo_Parameter(ref radioData.channelData.ChannelList[chNumber++], arr[i]);
                                         }
                                     }
                                     else if (eepAddr == 0x8000)
@@ -556,7 +557,7 @@ namespace DRAVERIX
         /// Decodes one 32-byte channel record: bytes 0-7 RX/TX frequency, 8-11 RX/TX tone, 12-15
         /// options, 16-19 FHSS code, 20-31 name.
         /// </summary>
-        private void GetCHInfo_Parameter(Channel channel, byte[] dat)
+        private void GetCHInfo_Parameter(ref Channel channel, byte[] dat)
         {
             // An RX frequency of all 0xFF or all 0x00 marks an unused slot, and such a record is
             // not decoded.
@@ -851,6 +852,9 @@ namespace DRAVERIX
         /// </summary>
         private string GetVFOOffsetFreq_HexToStr(byte[] dat)
         {
+            // An erased record gives the zero offset.
+            if (dat.All(b => b == 0xFF))
+                return "000.0000";
             string str = "";
             for (int i = 0; i < 7; i++)
             {
@@ -1019,8 +1023,8 @@ namespace DRAVERIX
             if (modulationData.ModulationChannels[0].FMFreq == 0)
                 modulationData.ModulationChannels[0].FMFreq = FormModulation.minFMFreq * 100;
 
-            // Reduced modulo 15, so a stored 15 reads as channel 0.
-            modulationData.CbB_FMCurChID = (dat[0x20] % 0x0F);
+            // Reduced modulo 16, one of the 16 channels.
+            modulationData.CbB_FMCurChID = (dat[0x20] % 0x10);
             modulationData.CbB_WorkMode = dat[0x21] % 0x02;
 
             for (int i = 0; i < 16; i++)
@@ -1032,7 +1036,7 @@ namespace DRAVERIX
                 modulationData.ModulationChannels[0].AMFreq = 153;
 
 
-            modulationData.CbB_AMCurChID = (dat[0x42] % 0x0F);
+            modulationData.CbB_AMCurChID = (dat[0x42] % 0x10);
             modulationData.CbB_ModulationMode = (dat[0x43] % 0x05);
             // 0x25 is 37 steps, so gains wrap at 37.
             modulationData.CbB_AMRxGain = dat[0x44] % 0x25;
@@ -1048,7 +1052,7 @@ namespace DRAVERIX
                 modulationData.ModulationChannels[0].SSBFreq = 150;
 
 
-            modulationData.CbB_SSBCurChID = (dat[0x95] % 0x0F);
+            modulationData.CbB_SSBCurChID = (dat[0x95] % 0x10);
             modulationData.CbB_SSBStepFreq = (dat[0x96] % 0x06);
             modulationData.CbB_AMStepFreq = (dat[0x97] % 0x04);
             modulationData.CbB_SSBRxGain = dat[0x98] % 0x25;

@@ -41,8 +41,10 @@ namespace DRAVERIX.View
         {
             if ((this.threadCommunication != null) && this.threadCommunication.IsAlive)
             {
-                // Abort is not allowed on a suspended thread, so the thread is resumed first.
-                if (this.threadCommunication.ThreadState == ThreadState.Suspended)
+                // Abort is not allowed on a suspended thread, so the thread is resumed first. The
+                // state is a set of flags: a thread suspended while waiting, or whose suspension is
+                // still pending, carries other flags beside these.
+                if ((this.threadCommunication.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
                 {
                     this.threadCommunication.Resume();
                 }
@@ -167,6 +169,7 @@ namespace DRAVERIX.View
                         {
                             MessageBox.Show("Picture size error!\r\nPlease use size " + Convert.ToString(this.pictureBox.Width) + "*" + Convert.ToString(this.pictureBox.Height) + "px picture.", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
+                        image.Dispose();
                     }
                     else if (image.PixelFormat != PixelFormat.Format24bppRgb)
                     {
@@ -178,11 +181,13 @@ namespace DRAVERIX.View
                         {
                             MessageBox.Show("Image format error!\r\nPlease use a picture with 24bit bitmap.", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
+                        image.Dispose();
                     }
                     else
                     {
                         // The previewed image is the one sent to the device. It is disposed when
-                        // the form closes.
+                        // the form closes or another picture replaces it.
+                        this.pictureBox.Image?.Dispose();
                         this.pictureBox.Image = image;
                         this.pictureBox.Refresh();
                     }
