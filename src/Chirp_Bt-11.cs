@@ -569,7 +569,7 @@ namespace DRAVERIX
 
 
                     // 列 Location, Name,Frequency,Duplex,Offset,Tone,rToneFreq,cToneFreq,DtcsCode,DtcsPolarity,RxDtcsCode,CrossMode,Mode,TStep,Skip,Power,Comment,URCALL,RPT1CALL, RPT2CALL, DVCODE
-                    string chLine = String.Join(" | ", new[]{
+                    string[] chLine = new[]{
                         chirpChannel.Location,
                         chirpChannel.Name,
                         chirpChannel.Frequency,
@@ -590,13 +590,13 @@ namespace DRAVERIX
                         chirpChannel.UrCall,
                         chirpChannel.Rpt1Call,
                         chirpChannel.Rpt2Call,
-                        chirpChannel.DvCode });
+                        chirpChannel.DvCode };
 
-                    // Each field is trimmed and the columns are joined with commas. Fields are
-                    // written without quoting.
-                    string[] headers = chLine?.Split(new[] { " | " }, StringSplitOptions.None)
-                                              .Select(h => h.Trim())
-                                              .ToArray() ?? new string[0];
+                    // Each field is trimmed and the columns are joined with commas. A field that
+                    // holds a comma or a quote is quoted as CSV does, with its quotes doubled.
+                    string[] headers = chLine.Select(h => h.Trim())
+                                             .Select(h => h.Contains(",") || h.Contains("\"") ? "\"" + h.Replace("\"", "\"\"") + "\"" : h)
+                                             .ToArray();
                     return string.Join(",", headers);
                 }
                 return "";

@@ -2,7 +2,9 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using DRAVERIX.View;
@@ -225,7 +227,11 @@ namespace DRAVERIX
             string[] lines = File.ReadAllLines(fileName, Encoding.UTF8);
             for (int i = 1; i < lines.Length; i++)
             {
-                string[] fields = lines[i].Split(',');
+                // Commas inside a quoted field do not split it; the quotes are taken off and
+                // doubled quotes undone, as CHIRP and the export write them.
+                string[] fields = Regex.Split(lines[i], ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)")
+                                       .Select(f => f.Length > 1 && f.StartsWith("\"") && f.EndsWith("\"") ? f.Substring(1, f.Length - 2).Replace("\"\"", "\"") : f)
+                                       .ToArray();
                 if (int.TryParse(fields[0].Trim(), out int location) && 1 <= location && location <= channelList.Length)
                 {
                     channelList[location - 1] = ChirpCsvHelper.ParseFromChirpCsvLine(fields);

@@ -20,16 +20,18 @@ namespace DRAVERIX.Tests
                 "1,Local,446.00625,,0,Tone,88.5,88.5,023,NN,023,Tone->Tone,NFM,5.00,,4.0W" + tail,
                 "3,Bad,,,0,,88.5,88.5,023,NN,023,Tone->Tone,FM,5.00,,8.0W" + tail,
                 "7,Rpt,145.60000,-,0.6,Cross,67.0,67.0,023,RN,754,DTCS->DTCS,FM,5.00,S,1.0W" + tail,
+                "9,\"Rpt, N | S\",145.50000,,0,,88.5,88.5,023,NN,023,Tone->Tone,FM,5.00,,8.0W" + tail,
                 "991,Far,146.52000,,0,,88.5,88.5,023,NN,023,Tone->Tone,FM,5.00,,8.0W" + tail });
             using (var form = new FormMain())
             {
-                Assert.Equal(2, form.ImportChirpCsv(Path.Combine(dir, "in.csv")));
+                Assert.Equal(3, form.ImportChirpCsv(Path.Combine(dir, "in.csv")));
                 form.ExportChirpCsv(Path.Combine(dir, "out.csv"));
             }
             Assert.Equal(new[] {
                 ChirpCsvHelper.GetChirpCsvHeader(),
                 "1,Local,446.00625,split,446.00625,Cross,88.5,67.0,023,NN,023,Tone->,NFM,5.00,,4.0W" + tail,
-                "7,Rpt,145.60000,split,145.00000,Cross,67.0,67.0,023,RN,754,DTCS->DTCS,FM,5.00,S,1.0W" + tail },
+                "7,Rpt,145.60000,split,145.00000,Cross,67.0,67.0,023,RN,754,DTCS->DTCS,FM,5.00,S,1.0W" + tail,
+                "9,\"Rpt, N | S\",145.50000,split,145.50000,,67.0,67.0,023,NN,023,Tone->Tone,FM,5.00,,8.0W" + tail },
                 File.ReadAllLines(Path.Combine(dir, "out.csv")));
             Directory.Delete(dir, true);
         }
