@@ -260,10 +260,14 @@ namespace DRAVERIX.View
 
 		private void FormDTMF_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing only hides the window and cancels the close, so the same instance and its
-			// bindings survive to be shown again.
-			Hide();
-			e.Cancel = true;
+			// The user's close only hides the window and cancels the close, so the same instance
+			// and its bindings survive to be shown again. An application exit or a shutdown
+			// closes it.
+			if (e.CloseReason == CloseReason.UserClosing)
+			{
+				Hide();
+				e.Cancel = true;
+			}
 		}
 
 		protected override void Dispose(bool disposing)

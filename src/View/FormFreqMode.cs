@@ -73,8 +73,10 @@ namespace DRAVERIX.View
             TryToBingdingControl(this.tB_VFOA_OffsetFreq, "Text", bufData.VfoA, "TB_OffsetFreq", "000.0000");
             // Called directly so the stored frequency is normalised and the band combo follows it.
             // FreqBand is already bound at this point, so the derived band is written back to the
-            // data. If the stored text fails the check, an error box is shown while loading. The
-            // handler never reads e, so null is passed.
+            // data. If the stored text fails the check, an error box is shown while loading and
+            // the box keeps the stored text, recorded by calling Enter first. The handlers never
+            // read e, so null is passed.
+            this.tB_VFO_RxFreq_Enter(this.tB_VFOA_RxFreq, null);
             this.tB_VFO_RxFreq_Leave(this.tB_VFOA_RxFreq, null);
 
             TryToBingdingControl(this.tB_VFOB_RxFreq, "Text", bufData.VfoB, "TB_RxFreq", "400.12500");
@@ -90,6 +92,7 @@ namespace DRAVERIX.View
             TryToBingdingControl(this.cbB_VFOB_FreqBand, "SelectedIndex", bufData.VfoB, "CbB_FreqBand", 0);
             TryToBingdingControl(this.cbB_VFOB_StepFreq, "SelectedIndex", bufData.VfoB, "CbB_StepFreq", 0);
             TryToBingdingControl(this.tB_VFOB_OffsetFreq, "Text", bufData.VfoB, "TB_OffsetFreq", "000.0000");
+            this.tB_VFO_RxFreq_Enter(this.tB_VFOB_RxFreq, null);
             this.tB_VFO_RxFreq_Leave(this.tB_VFOB_RxFreq, null);
         }
 
@@ -459,13 +462,17 @@ namespace DRAVERIX.View
         }
 
         /// <summary>
-        /// Cancelling the close and hiding keeps the instance, its bindings and its filled tone
-        /// lists alive for the next time the form is shown.
+        /// Cancelling the user's close and hiding keeps the instance, its bindings and its filled
+        /// tone lists alive for the next time the form is shown. An application exit or a shutdown
+        /// closes it.
         /// </summary>
         private void FormFreqMode_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Hide();
-            e.Cancel = true;
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
+                e.Cancel = true;
+            }
         }
     }
 }

@@ -118,10 +118,13 @@ namespace DRAVERIX.View
         private void FormFunConfig_FormClosing(object sender, FormClosingEventArgs e)
         {
             //隐藏跳过
-            this.Hide();
-            // Cancelling keeps the form and its bindings alive, so it can be shown again and
-            // reloaded with LoadData.
-            e.Cancel = true;
+            // Cancelling the user's close keeps the form and its bindings alive, so it can be
+            // shown again and reloaded with LoadData. An application exit or a shutdown closes it.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
+                e.Cancel = true;
+            }
         }
     }
 }

@@ -12,9 +12,9 @@ namespace DRAVERIX.Tests
     {
         static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
-        /// <summary>Raises Enter or Leave as a focus change would.</summary>
-        static void Raise(Control c, string on) =>
-            typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        /// <summary>Raises Enter, Leave or FormClosing as a focus change or a close would.</summary>
+        static void Raise(Control c, string on, EventArgs e = null) =>
+            c.GetType().GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e ?? EventArgs.Empty });
 
         [Fact]
         public void FunConfigShowsAndEditsItsData()
@@ -57,6 +57,23 @@ namespace DRAVERIX.Tests
                 Assert.Equal("67.1", data.VfoA.CbB_TxQT);
                 Assert.Equal("OFF", data.VfoB.CbB_TxQT);
             }
+        }
+
+        [Fact]
+        public void DialogsHideOnTheUsersCloseButLetTheApplicationExit()
+        {
+            foreach (Form form in new Form[] { new FormFunConfig(new FunConfigData()), new FormFreqMode(new FreqModeData()), new FormDTMF(new DTMFData()) })
+                using (form)
+                {
+                    form.Show();
+                    var userClose = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                    Raise(form, "OnFormClosing", userClose);
+                    Assert.True(userClose.Cancel);
+                    Assert.False(form.Visible);
+                    var exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                    Raise(form, "OnFormClosing", exit);
+                    Assert.False(exit.Cancel);
+                }
         }
 
         [Fact]
