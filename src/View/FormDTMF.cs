@@ -121,20 +121,20 @@ namespace DRAVERIX.View
 
 		private void BindingControlDatas()
 		{
-			TryToBingdingControl(tB_DTMFCurId, "Text", bufData, "TB_DTMFCurId", "12345");
-			TryToBingdingControl(cbB_PTTID, "SelectedIndex", bufData, "CbB_PTTID", 0);
-			TryToBingdingControl(cbB_LastTimeSend, "SelectedIndex", bufData, "CbB_LastTimeSend", 0);
-			TryToBingdingControl(cbB_LastTimeStop, "SelectedIndex", bufData, "CbB_LastTimeStop", 0);
+			TryToBindingControl(tB_DTMFCurId, "Text", bufData, "TB_DTMFCurId", "12345");
+			TryToBindingControl(cbB_PTTID, "SelectedIndex", bufData, "CbB_PTTID", 0);
+			TryToBindingControl(cbB_LastTimeSend, "SelectedIndex", bufData, "CbB_LastTimeSend", 0);
+			TryToBindingControl(cbB_LastTimeStop, "SelectedIndex", bufData, "CbB_LastTimeStop", 0);
 			for (int i = 0; i < 15; i++)
 			{
 				// The code boxes sit inside a group box, hence the child search. array[0] requires
 				// controls named tB_DTMFCode1 to tB_DTMFCode15 to exist.
 				Control[] array = Controls.Find($"tB_DTMFCode{i + 1}", searchAllChildren: true);
-				TryToBingdingControl(array[0], "Text", bufData, $"DTMFCodeGroup{i + 1}", "");
+				TryToBindingControl(array[0], "Text", bufData, $"DTMFCodeGroup{i + 1}", "");
 			}
 		}
 
-		private void TryToBingdingControl(Control c, string propertyName, object dataSource, string dataMember, object defaultVal)
+		private void TryToBindingControl(Control c, string propertyName, object dataSource, string dataMember, object defaultVal)
 		{
 			// Existing bindings are cleared first so that repeated LoadData calls never stack
 			// bindings on one control.

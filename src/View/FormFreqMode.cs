@@ -58,19 +58,19 @@ namespace DRAVERIX.View
 
         private void BindingControlDatas()
         {
-            TryToBingdingControl(this.tB_VFOA_RxFreq, "Text", bufData.VfoA, "TB_RxFreq", "400.12500");
-            TryToBingdingControl(this.cbB_VFOA_RxQT, "Text", bufData.VfoA, "CbB_RxQT", "OFF");
-            TryToBingdingControl(this.cbB_VFOA_TxQT, "Text", bufData.VfoA, "CbB_TxQT", "OFF");
-            TryToBingdingControl(this.cbB_VFOA_OffsetDir, "SelectedIndex", bufData.VfoA, "CbB_OffsetDir", 0);
-            TryToBingdingControl(this.cbB_VFOA_SignallingGroup, "SelectedIndex", bufData.VfoA, "CbB_SignallingGroup", 0);
-            TryToBingdingControl(this.cbB_VFOA_TxPower, "SelectedIndex", bufData.VfoA, "CbB_TxPower", 0);
-            TryToBingdingControl(this.cbB_VFOA_Scram, "SelectedIndex", bufData.VfoA, "CbB_Scram", 0);
-            TryToBingdingControl(this.cbB_VFOA_BandWide, "SelectedIndex", bufData.VfoA, "CbB_BandWide", 0);
-            TryToBingdingControl(this.cbB_VFOA_Encrypt, "SelectedIndex", bufData.VfoA, "CbB_Encrypt", 0);
-            TryToBingdingControl(this.cbB_VFOA_RxModulation, "SelectedIndex", bufData.VfoA, "CbB_RxModulation", 0);
-            TryToBingdingControl(this.cbB_VFOA_FreqBand, "SelectedIndex", bufData.VfoA, "CbB_FreqBand", 0);
-            TryToBingdingControl(this.cbB_VFOA_StepFreq, "SelectedIndex", bufData.VfoA, "CbB_StepFreq", 0);
-            TryToBingdingControl(this.tB_VFOA_OffsetFreq, "Text", bufData.VfoA, "TB_OffsetFreq", "000.0000");
+            TryToBindingControl(this.tB_VFOA_RxFreq, "Text", bufData.VfoA, "TB_RxFreq", "400.12500");
+            TryToBindingControl(this.cbB_VFOA_RxQT, "Text", bufData.VfoA, "CbB_RxQT", "OFF");
+            TryToBindingControl(this.cbB_VFOA_TxQT, "Text", bufData.VfoA, "CbB_TxQT", "OFF");
+            TryToBindingControl(this.cbB_VFOA_OffsetDir, "SelectedIndex", bufData.VfoA, "CbB_OffsetDir", 0);
+            TryToBindingControl(this.cbB_VFOA_SignallingGroup, "SelectedIndex", bufData.VfoA, "CbB_SignallingGroup", 0);
+            TryToBindingControl(this.cbB_VFOA_TxPower, "SelectedIndex", bufData.VfoA, "CbB_TxPower", 0);
+            TryToBindingControl(this.cbB_VFOA_Scram, "SelectedIndex", bufData.VfoA, "CbB_Scram", 0);
+            TryToBindingControl(this.cbB_VFOA_BandWide, "SelectedIndex", bufData.VfoA, "CbB_BandWide", 0);
+            TryToBindingControl(this.cbB_VFOA_Encrypt, "SelectedIndex", bufData.VfoA, "CbB_Encrypt", 0);
+            TryToBindingControl(this.cbB_VFOA_RxModulation, "SelectedIndex", bufData.VfoA, "CbB_RxModulation", 0);
+            TryToBindingControl(this.cbB_VFOA_FreqBand, "SelectedIndex", bufData.VfoA, "CbB_FreqBand", 0);
+            TryToBindingControl(this.cbB_VFOA_StepFreq, "SelectedIndex", bufData.VfoA, "CbB_StepFreq", 0);
+            TryToBindingControl(this.tB_VFOA_OffsetFreq, "Text", bufData.VfoA, "TB_OffsetFreq", "000.0000");
             // Called directly so the stored frequency is normalised and the band combo follows it.
             // FreqBand is already bound at this point, so the derived band is written back to the
             // data. If the stored text fails the check, an error box is shown while loading and
@@ -79,19 +79,19 @@ namespace DRAVERIX.View
             this.tB_VFO_RxFreq_Enter(this.tB_VFOA_RxFreq, null);
             this.tB_VFO_RxFreq_Leave(this.tB_VFOA_RxFreq, null);
 
-            TryToBingdingControl(this.tB_VFOB_RxFreq, "Text", bufData.VfoB, "TB_RxFreq", "400.12500");
-            TryToBingdingControl(this.cbB_VFOB_RxQT, "Text", bufData.VfoB, "CbB_RxQT", "OFF");
-            TryToBingdingControl(this.cbB_VFOB_TxQT, "Text", bufData.VfoB, "CbB_TxQT", "OFF");
-            TryToBingdingControl(this.cbB_VFOB_OffsetDir, "SelectedIndex", bufData.VfoB, "CbB_OffsetDir", 0);
-            TryToBingdingControl(this.cbB_VFOB_SignallingGroup, "SelectedIndex", bufData.VfoB, "CbB_SignallingGroup", 0);
-            TryToBingdingControl(this.cbB_VFOB_TxPower, "SelectedIndex", bufData.VfoB, "CbB_TxPower", 0);
-            TryToBingdingControl(this.cbB_VFOB_Scram, "SelectedIndex", bufData.VfoB, "CbB_Scram", 0);
-            TryToBingdingControl(this.cbB_VFOB_BandWide, "SelectedIndex", bufData.VfoB, "CbB_BandWide", 0);
-            TryToBingdingControl(this.cbB_VFOB_Encrypt, "SelectedIndex", bufData.VfoB, "CbB_Encrypt", 0);
-            TryToBingdingControl(this.cbB_VFOB_RxModulation, "SelectedIndex", bufData.VfoB, "CbB_RxModulation", 0);
-            TryToBingdingControl(this.cbB_VFOB_FreqBand, "SelectedIndex", bufData.VfoB, "CbB_FreqBand", 0);
-            TryToBingdingControl(this.cbB_VFOB_StepFreq, "SelectedIndex", bufData.VfoB, "CbB_StepFreq", 0);
-            TryToBingdingControl(this.tB_VFOB_OffsetFreq, "Text", bufData.VfoB, "TB_OffsetFreq", "000.0000");
+            TryToBindingControl(this.tB_VFOB_RxFreq, "Text", bufData.VfoB, "TB_RxFreq", "400.12500");
+            TryToBindingControl(this.cbB_VFOB_RxQT, "Text", bufData.VfoB, "CbB_RxQT", "OFF");
+            TryToBindingControl(this.cbB_VFOB_TxQT, "Text", bufData.VfoB, "CbB_TxQT", "OFF");
+            TryToBindingControl(this.cbB_VFOB_OffsetDir, "SelectedIndex", bufData.VfoB, "CbB_OffsetDir", 0);
+            TryToBindingControl(this.cbB_VFOB_SignallingGroup, "SelectedIndex", bufData.VfoB, "CbB_SignallingGroup", 0);
+            TryToBindingControl(this.cbB_VFOB_TxPower, "SelectedIndex", bufData.VfoB, "CbB_TxPower", 0);
+            TryToBindingControl(this.cbB_VFOB_Scram, "SelectedIndex", bufData.VfoB, "CbB_Scram", 0);
+            TryToBindingControl(this.cbB_VFOB_BandWide, "SelectedIndex", bufData.VfoB, "CbB_BandWide", 0);
+            TryToBindingControl(this.cbB_VFOB_Encrypt, "SelectedIndex", bufData.VfoB, "CbB_Encrypt", 0);
+            TryToBindingControl(this.cbB_VFOB_RxModulation, "SelectedIndex", bufData.VfoB, "CbB_RxModulation", 0);
+            TryToBindingControl(this.cbB_VFOB_FreqBand, "SelectedIndex", bufData.VfoB, "CbB_FreqBand", 0);
+            TryToBindingControl(this.cbB_VFOB_StepFreq, "SelectedIndex", bufData.VfoB, "CbB_StepFreq", 0);
+            TryToBindingControl(this.tB_VFOB_OffsetFreq, "Text", bufData.VfoB, "TB_OffsetFreq", "000.0000");
             this.tB_VFO_RxFreq_Enter(this.tB_VFOB_RxFreq, null);
             this.tB_VFO_RxFreq_Leave(this.tB_VFOB_RxFreq, null);
         }
@@ -103,7 +103,7 @@ namespace DRAVERIX.View
         /// caught. dataMember must name a public property of dataSource whose type accepts
         /// defaultVal.
         /// </summary>
-        private void TryToBingdingControl(Control c, string propertyName, object dataSource, string dataMember, object defaultVal)
+        private void TryToBindingControl(Control c, string propertyName, object dataSource, string dataMember, object defaultVal)
         {
             c.DataBindings.Clear();
             try

@@ -40,54 +40,54 @@ namespace DRAVERIX.View
         }
         private void BindingControlDatas()
         {
-            TryToBingdingControl(cbB_SQL, "SelectedIndex", bufData, "CbB_SQL", 0);
-            TryToBingdingControl(cbB_SaveMode, "SelectedIndex", bufData, "CbB_SaveMode", 0);
-            TryToBingdingControl(cbB_VOX, "SelectedIndex", bufData, "CbB_VOX", 0);
-            TryToBingdingControl(cbB_AutoBacklight, "SelectedIndex", bufData, "CbB_AutoBacklight", 0);
-            TryToBingdingControl(cbB_TDR, "SelectedIndex", bufData, "CbB_TDR", 0);
-            TryToBingdingControl(cbB_TOT, "SelectedIndex", bufData, "CbB_TOT", 0);
-            TryToBingdingControl(cbB_BeepPrompt, "SelectedIndex", bufData, "CbB_BeepPrompt", 0);
-            TryToBingdingControl(cbB_VoicePrompt, "SelectedIndex", bufData, "CbB_VoicePrompt", 0);
-            TryToBingdingControl(cbB_Language, "SelectedIndex", bufData, "CbB_Language", 0);
-            TryToBingdingControl(cbB_DTMF, "SelectedIndex", bufData, "CbB_DTMF", 0);
-            TryToBingdingControl(cbB_Scan, "SelectedIndex", bufData, "CbB_Scan", 0);
-            TryToBingdingControl(cbB_PTTID, "SelectedIndex", bufData, "CbB_PTTID", 0);
-            TryToBingdingControl(cbB_SendIDDelay, "SelectedIndex", bufData, "CbB_SendIDDelay", 0);
-            TryToBingdingControl(cbB_DisplayModeA, "SelectedIndex", bufData, "CbB_DisplayModeA", 0);
-            TryToBingdingControl(cbB_DisplayModeB, "SelectedIndex", bufData, "CbB_DisplayModeB", 0);
-            TryToBingdingControl(cbB_BusyLockout, "SelectedIndex", bufData, "CbB_BusyLockout", 0);
-            TryToBingdingControl(cbB_AutoKeyLock, "SelectedIndex", bufData, "CbB_AutoKeyLock", 0);
-            TryToBingdingControl(cbB_AlarmMode, "SelectedIndex", bufData, "CbB_AlarmMode", 0);
-            TryToBingdingControl(cbB_AlarmSound, "SelectedIndex", bufData, "CbB_AlarmSound", 0);
-            TryToBingdingControl(cbB_TDRTx, "SelectedIndex", bufData, "CbB_TDRTx", 0);
-            TryToBingdingControl(cbB_TailNoiseClear, "SelectedIndex", bufData, "CbB_TailNoiseClear", 0);
-            TryToBingdingControl(cbB_PassRepetNoiseClear, "SelectedIndex", bufData, "CbB_PassRepetNoiseClear", 0);
-            TryToBingdingControl(cbB_PassRepetNoiseDetect, "SelectedIndex", bufData, "CbB_PassRepetNoiseDetect", 0);
-            TryToBingdingControl(cbB_SoundTxEnd, "SelectedIndex", bufData, "CbB_SoundTxEnd", 0);
-            TryToBingdingControl(cbB_CurWorkMode, "SelectedIndex", bufData, "CbB_CurWorkMode", 0);
-            TryToBingdingControl(cbB_FMRadio, "SelectedIndex", bufData, "CbB_FMRadio", 0);
-            TryToBingdingControl(cbB_WorkModeA, "SelectedIndex", bufData, "CbB_WorkModeA", 0);
-            TryToBingdingControl(cbB_WorkModeB, "SelectedIndex", bufData, "CbB_WorkModeB", 0);
-            TryToBingdingControl(cbB_LockKeyBoard, "SelectedIndex", bufData, "CbB_LockKeyBoard", 0);
-            TryToBingdingControl(cbB_PowerMsg, "SelectedIndex", bufData, "CbB_PowerMsg", 0);
-            TryToBingdingControl(cbB_BTRWData, "SelectedIndex", bufData, "CbB_BTRWData", 0);
-            TryToBingdingControl(cbB_RTone, "SelectedIndex", bufData, "CbB_RTone", 0);
-            TryToBingdingControl(cbB_VoxDelay, "SelectedIndex", bufData, "CbB_VoxDelay", 0);
-            TryToBingdingControl(cbB_MenuExitTime, "SelectedIndex", bufData, "CbB_MenuExitTime", 0);
-            TryToBingdingControl(cbB_RemoteKillEnable, "SelectedIndex", bufData, "CbB_RemoteKillEnable", 0);
-            TryToBingdingControl(cbB_WeatherCH, "SelectedIndex", bufData , "CbB_WeatherCH", 0);
-            TryToBingdingControl(cbB_DivideCH, "SelectedIndex", bufData, "CbB_DivideCH", 0);
-            TryToBingdingControl(cbB_KeySide2, "SelectedIndex", bufData, "CbB_KeySide2", 0);
-            TryToBingdingControl(cbB_KeySide2L, "SelectedIndex", bufData, "CbB_KeySide2L", 0);
-            TryToBingdingControl(cbB_KeySide3, "SelectedIndex", bufData, "CbB_KeySide3", 0);
-            TryToBingdingControl(cbB_DenoiseSwitch, "SelectedIndex", bufData, "CbB_DenoiseSwitch", 0);
+            TryToBindingControl(cbB_SQL, "SelectedIndex", bufData, "CbB_SQL", 0);
+            TryToBindingControl(cbB_SaveMode, "SelectedIndex", bufData, "CbB_SaveMode", 0);
+            TryToBindingControl(cbB_VOX, "SelectedIndex", bufData, "CbB_VOX", 0);
+            TryToBindingControl(cbB_AutoBacklight, "SelectedIndex", bufData, "CbB_AutoBacklight", 0);
+            TryToBindingControl(cbB_TDR, "SelectedIndex", bufData, "CbB_TDR", 0);
+            TryToBindingControl(cbB_TOT, "SelectedIndex", bufData, "CbB_TOT", 0);
+            TryToBindingControl(cbB_BeepPrompt, "SelectedIndex", bufData, "CbB_BeepPrompt", 0);
+            TryToBindingControl(cbB_VoicePrompt, "SelectedIndex", bufData, "CbB_VoicePrompt", 0);
+            TryToBindingControl(cbB_Language, "SelectedIndex", bufData, "CbB_Language", 0);
+            TryToBindingControl(cbB_DTMF, "SelectedIndex", bufData, "CbB_DTMF", 0);
+            TryToBindingControl(cbB_Scan, "SelectedIndex", bufData, "CbB_Scan", 0);
+            TryToBindingControl(cbB_PTTID, "SelectedIndex", bufData, "CbB_PTTID", 0);
+            TryToBindingControl(cbB_SendIDDelay, "SelectedIndex", bufData, "CbB_SendIDDelay", 0);
+            TryToBindingControl(cbB_DisplayModeA, "SelectedIndex", bufData, "CbB_DisplayModeA", 0);
+            TryToBindingControl(cbB_DisplayModeB, "SelectedIndex", bufData, "CbB_DisplayModeB", 0);
+            TryToBindingControl(cbB_BusyLockout, "SelectedIndex", bufData, "CbB_BusyLockout", 0);
+            TryToBindingControl(cbB_AutoKeyLock, "SelectedIndex", bufData, "CbB_AutoKeyLock", 0);
+            TryToBindingControl(cbB_AlarmMode, "SelectedIndex", bufData, "CbB_AlarmMode", 0);
+            TryToBindingControl(cbB_AlarmSound, "SelectedIndex", bufData, "CbB_AlarmSound", 0);
+            TryToBindingControl(cbB_TDRTx, "SelectedIndex", bufData, "CbB_TDRTx", 0);
+            TryToBindingControl(cbB_TailNoiseClear, "SelectedIndex", bufData, "CbB_TailNoiseClear", 0);
+            TryToBindingControl(cbB_PassRepetNoiseClear, "SelectedIndex", bufData, "CbB_PassRepetNoiseClear", 0);
+            TryToBindingControl(cbB_PassRepetNoiseDetect, "SelectedIndex", bufData, "CbB_PassRepetNoiseDetect", 0);
+            TryToBindingControl(cbB_SoundTxEnd, "SelectedIndex", bufData, "CbB_SoundTxEnd", 0);
+            TryToBindingControl(cbB_CurWorkMode, "SelectedIndex", bufData, "CbB_CurWorkMode", 0);
+            TryToBindingControl(cbB_FMRadio, "SelectedIndex", bufData, "CbB_FMRadio", 0);
+            TryToBindingControl(cbB_WorkModeA, "SelectedIndex", bufData, "CbB_WorkModeA", 0);
+            TryToBindingControl(cbB_WorkModeB, "SelectedIndex", bufData, "CbB_WorkModeB", 0);
+            TryToBindingControl(cbB_LockKeyBoard, "SelectedIndex", bufData, "CbB_LockKeyBoard", 0);
+            TryToBindingControl(cbB_PowerMsg, "SelectedIndex", bufData, "CbB_PowerMsg", 0);
+            TryToBindingControl(cbB_BTRWData, "SelectedIndex", bufData, "CbB_BTRWData", 0);
+            TryToBindingControl(cbB_RTone, "SelectedIndex", bufData, "CbB_RTone", 0);
+            TryToBindingControl(cbB_VoxDelay, "SelectedIndex", bufData, "CbB_VoxDelay", 0);
+            TryToBindingControl(cbB_MenuExitTime, "SelectedIndex", bufData, "CbB_MenuExitTime", 0);
+            TryToBindingControl(cbB_RemoteKillEnable, "SelectedIndex", bufData, "CbB_RemoteKillEnable", 0);
+            TryToBindingControl(cbB_WeatherCH, "SelectedIndex", bufData , "CbB_WeatherCH", 0);
+            TryToBindingControl(cbB_DivideCH, "SelectedIndex", bufData, "CbB_DivideCH", 0);
+            TryToBindingControl(cbB_KeySide2, "SelectedIndex", bufData, "CbB_KeySide2", 0);
+            TryToBindingControl(cbB_KeySide2L, "SelectedIndex", bufData, "CbB_KeySide2L", 0);
+            TryToBindingControl(cbB_KeySide3, "SelectedIndex", bufData, "CbB_KeySide3", 0);
+            TryToBindingControl(cbB_DenoiseSwitch, "SelectedIndex", bufData, "CbB_DenoiseSwitch", 0);
         }
         /// <summary>
         /// Binds one control property to a data property, updating the data as soon as the control
         /// changes. dataMember must name a public writable property of dataSource that accepts
         /// defaultVal.
         /// </summary>
-        private void TryToBingdingControl(Control c, string propertyName, object dataSource, string dataMember, object defaultVal)
+        private void TryToBindingControl(Control c, string propertyName, object dataSource, string dataMember, object defaultVal)
         {
             // Clearing first lets LoadData run again on the same controls, since a second binding
             // to the same property would throw.
