@@ -71,12 +71,12 @@ namespace DRAVERIX
         private void UpdatePortList()
         {
             cbB_PortList.Items.Clear();
-            string[] objects = SerialPort.GetPortNames();
-            if (objects.Length != 0)
+            string[] portNames = SerialPort.GetPortNames();
+            if (portNames.Length != 0)
             {
-                cbB_PortList.Items.AddRange(objects);
-                int num = Array.IndexOf<string>(objects, portName);
-                cbB_PortList.SelectedIndex = num != -1 ? num : 0;
+                cbB_PortList.Items.AddRange(portNames);
+                int index = Array.IndexOf<string>(portNames, portName);
+                cbB_PortList.SelectedIndex = index != -1 ? index : 0;
             }
             else
             {

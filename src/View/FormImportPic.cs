@@ -350,7 +350,7 @@ namespace DRAVERIX.View
             bool result = operation.Doit();
             // Invoke blocks the worker until Task_CommunicationResult returns, including while its
             // message box is open.
-            base.Invoke(new degHandleResult(this.Task_CommunicationResult), new object[] { result });
+            base.Invoke(new delHandleResult(this.Task_CommunicationResult), new object[] { result });
         }
 
         private void Task_CommunicationResult(bool result)
@@ -409,18 +409,18 @@ namespace DRAVERIX.View
         private void UpdatePortList()
         {
             this.cbB_PortList.Items.Clear();
-            string[] objects = SerialPort.GetPortNames();
-            if (objects.Length != 0)
+            string[] portNames = SerialPort.GetPortNames();
+            if (portNames.Length != 0)
             {
-                this.cbB_PortList.Items.AddRange(objects);
+                this.cbB_PortList.Items.AddRange(portNames);
                 if (this.portName != "")
                 {
                     // The previous port is kept when it is still present; otherwise the first port
                     // is chosen.
-                    int num = Array.IndexOf<string>(objects, this.portName);
-                    if (num != -1)
+                    int index = Array.IndexOf<string>(portNames, this.portName);
+                    if (index != -1)
                     {
-                        this.cbB_PortList.SelectedIndex = num;
+                        this.cbB_PortList.SelectedIndex = index;
                     }
                     else
                     {
@@ -445,7 +445,7 @@ namespace DRAVERIX.View
             this.progressBar.Value = val;
         }
 
-        private delegate void degHandleResult(bool result);
+        private delegate void delHandleResult(bool result);
 
         private delegate void delUpdateComResult(bool result);
 
