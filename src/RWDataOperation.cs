@@ -330,19 +330,19 @@ namespace DRAVERIX
             // Header: command byte, address high byte, address low byte, payload length. The
             // length byte (0x40) serves as the block size everywhere below, and each block is
             // split into exactly two 32-byte records, so it cannot change on its own.
-            byte[] arrTem = new byte[4] { 0x52, 0x00, 0x00, 0x40 };
+            byte[] header = new byte[4] { 0x52, 0x00, 0x00, 0x40 };
 
             // A read request is the 4-byte header only.
             this.bufTxData = Array.ConvertAll(new byte[4], i => (byte)0xFF);
-            Array.Copy(arrTem, bufTxData, arrTem.Length);
+            Array.Copy(header, bufTxData, header.Length);
 
             // The reply is the echoed 4-byte header plus 64 payload bytes, 68 bytes in all.
-            this.bufRxData = Array.ConvertAll(new byte[4 + arrTem[3]], i => (byte)0xFF);
+            this.bufRxData = Array.ConvertAll(new byte[4 + header[3]], i => (byte)0xFF);
 
             int chNumber = 0;
 
             // Each size is its area's length: 5, 3, 4 and 12 blocks of 64 bytes.
-            byte[] bufChData = new byte[320];
+            byte[] bufDTMFData = new byte[320];
             byte[] bufModulationData = new byte[192];
             byte[] bufZoneNameData = new byte[256];
             byte[] bufModulationCHNameData = new byte[768];
@@ -429,16 +429,16 @@ namespace DRAVERIX
                                     {
                                         // Block index inside the area. Example: 0xA080 gives
                                         // 0x80/0x40 = 2, so the block is copied to
-                                        // bufChData[128..191].
+                                        // bufDTMFData[128..191].
                                         int offset = (eepAddr - 0xA000) / bufTxData[3];
-                                        System.Array.Copy(bufRxData, 4, bufChData, offset * bufTxData[3], bufTxData[3]);
+                                        System.Array.Copy(bufRxData, 4, bufDTMFData, offset * bufTxData[3], bufTxData[3]);
 
                                         if(eepAddr==0xA100)
                                         {
-                                            GetDTMFInfo_Parameter(radioData.dtmfData, bufChData);
+                                            GetDTMFInfo_Parameter(radioData.dtmfData, bufDTMFData);
                                             // The first 32 bytes are the DTMF settings; the
                                             // remaining 288 are 18 code slots of 16 bytes.
-                                            GetDTMFCodeGroupInfo_Parameter(radioData.dtmfData.DTMFCodeGroup, bufChData.Skip(32).ToArray());
+                                            GetDTMFCodeGroupInfo_Parameter(radioData.dtmfData.DTMFCodeGroup, bufDTMFData.Skip(32).ToArray());
                                         }
 
                                     }
@@ -838,12 +838,13 @@ namespace DRAVERIX
             vfos.CbB_Encrypt = ((dat[17] & 0x30) >> 4) % 4;
             vfos.CbB_RxModulation = ((dat[17] & 0x02) >> 1) % 2;
             vfos.CbB_FreqBand = (dat[18] & 0x0F) % 2;
-            // dat1 is the UI order and dat2 is the radio's order, which puts 8.33KHz last. Radio 8
-            // is "8.33KHz", which is UI 3; radio 3 is " 10KHz", which is UI 4. Lookups compare
-            // whole strings, so both tables must spell each entry alike, leading space included.
-            string[] dat1 = new string[] { "2.5KHz", "5KHz", "6.25KHz", "8.33KHz", " 10KHz", "12.5KHz", "20KHz", "25KHz", "50KHz" };
-            string[] dat2 = new string[] { "2.5KHz", "5KHz", "6.25KHz", " 10KHz", "12.5KHz", "20KHz", "25KHz", "50KHz", "8.33KHz" };
-            vfos.CbB_StepFreq = Array.IndexOf(dat1, dat2[((dat[19] & 0x0f) % 9)]);
+            // stepsShown is the UI order and stepsStored is the radio's order, which puts 8.33KHz
+            // last. Radio 8 is "8.33KHz", which is UI 3; radio 3 is " 10KHz", which is UI 4. Lookups
+            // compare whole strings, so both tables must spell each entry alike, leading space
+            // included.
+            string[] stepsShown = new string[] { "2.5KHz", "5KHz", "6.25KHz", "8.33KHz", " 10KHz", "12.5KHz", "20KHz", "25KHz", "50KHz" };
+            string[] stepsStored = new string[] { "2.5KHz", "5KHz", "6.25KHz", " 10KHz", "12.5KHz", "20KHz", "25KHz", "50KHz", "8.33KHz" };
+            vfos.CbB_StepFreq = Array.IndexOf(stepsShown, stepsStored[((dat[19] & 0x0f) % 9)]);
         }
 
         /// <summary>
@@ -1129,10 +1130,10 @@ namespace DRAVERIX
 
             eepAddr = 0;
             // Same header as a read; here the 64 payload bytes follow it in the same packet.
-            byte[] arrTem = new byte[4] { 0x57, 0x00, 0x00, 0x40 };
+            byte[] header = new byte[4] { 0x57, 0x00, 0x00, 0x40 };
 
-            this.bufTxData = Array.ConvertAll(new byte[4 + arrTem[3]], i => (byte)0xFF);
-            Array.Copy(arrTem, bufTxData, arrTem.Length);
+            this.bufTxData = Array.ConvertAll(new byte[4 + header[3]], i => (byte)0xFF);
+            Array.Copy(header, bufTxData, header.Length);
 
             // Replies are a single byte.
             this.bufRxData = Array.ConvertAll(new byte[1], i => (byte)0xFF);
@@ -1140,7 +1141,7 @@ namespace DRAVERIX
 
             int chNumber = 0;
 
-            byte[] bufChData = new byte[320];
+            byte[] bufDTMFData = new byte[320];
             byte[] bufModulationData = new byte[192];
             byte[] bufZoneNameData = new byte[256];
             byte[] bufModulationCHNameData = new byte[768];
@@ -1176,19 +1177,19 @@ namespace DRAVERIX
                             }
                             else if (0xA000 <= eepAddr && eepAddr < 0xA140)
                             {
-                                // bufChData gets 32 bytes of DTMF settings, then 288 bytes of code
+                                // bufDTMFData gets 32 bytes of DTMF settings, then 288 bytes of code
                                 // slots: 320 bytes, exactly five blocks.
                                 if(eepAddr==0xA000)
                                 {
                                     byte[] tempBuf=SetDTMFInfo_Parameter(radioData.dtmfData);
-                                    System.Array.Copy(tempBuf, 0, bufChData, 0, tempBuf.Length);
+                                    System.Array.Copy(tempBuf, 0, bufDTMFData, 0, tempBuf.Length);
                                     byte[] tempBuf2 = SetDTMFCodeGroupInfo_Parameter(radioData.dtmfData.DTMFCodeGroup);
-                                    System.Array.Copy(tempBuf2, 0, bufChData, 32, tempBuf2.Length);
+                                    System.Array.Copy(tempBuf2, 0, bufDTMFData, 32, tempBuf2.Length);
                                 }
                                 int offset = (eepAddr - 0xA000) / bufTxData[3];
                                 for (int i = 0; i < 2; i++)
                                 {
-                                    System.Array.Copy(bufChData, offset * bufTxData[3] + i * 0x20, arr[i], 0, (0x20));
+                                    System.Array.Copy(bufDTMFData, offset * bufTxData[3] + i * 0x20, arr[i], 0, (0x20));
 
                                 }
                             }
@@ -1583,11 +1584,11 @@ namespace DRAVERIX
             buf[0x10] = (byte)(((vfos.CbB_Scram << 4) | vfos.CbB_TxPower));
             buf[0x11] = (byte)(((vfos.CbB_BandWide << 6) | (vfos.CbB_Encrypt << 4)) | (vfos.CbB_RxModulation << 1));
             buf[0x12] = (byte)vfos.CbB_FreqBand;
-            string[] dat1 = new string[] { "2.5KHz", "5KHz", "6.25KHz", "8.33KHz", " 10KHz", "12.5KHz", "20KHz", "25KHz", "50KHz" };
-            string[] dat2 = new string[] { "2.5KHz", "5KHz", "6.25KHz", " 10KHz", "12.5KHz", "20KHz", "25KHz", "50KHz", "8.33KHz" };
+            string[] stepsShown = new string[] { "2.5KHz", "5KHz", "6.25KHz", "8.33KHz", " 10KHz", "12.5KHz", "20KHz", "25KHz", "50KHz" };
+            string[] stepsStored = new string[] { "2.5KHz", "5KHz", "6.25KHz", " 10KHz", "12.5KHz", "20KHz", "25KHz", "50KHz", "8.33KHz" };
             // Maps the UI index back to the radio's order, the reverse of
             // GetVFOOtherInfo_Parameter: UI 3 ("8.33KHz") gives 8.
-            buf[0x13] = (byte)Array.IndexOf(dat2, dat1[vfos.CbB_StepFreq]);
+            buf[0x13] = (byte)Array.IndexOf(stepsStored, stepsShown[vfos.CbB_StepFreq]);
         }
 
         private void SetVFOOffsetFreq_StrToHex(string strOffsetFreq, byte[] buf, int offset)
