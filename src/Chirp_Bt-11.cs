@@ -594,10 +594,10 @@ namespace DRAVERIX
 
                     // Each field is trimmed and the columns are joined with commas. A field that
                     // holds a comma or a quote is quoted as CSV does, with its quotes doubled.
-                    string[] headers = chLine.Select(h => h.Trim())
-                                             .Select(h => h.Contains(",") || h.Contains("\"") ? "\"" + h.Replace("\"", "\"\"") + "\"" : h)
-                                             .ToArray();
-                    return string.Join(",", headers);
+                    string[] fields = chLine.Select(f => f.Trim())
+                                            .Select(f => f.Contains(",") || f.Contains("\"") ? "\"" + f.Replace("\"", "\"\"") + "\"" : f)
+                                            .ToArray();
+                    return string.Join(",", fields);
                 }
                 return "";
             }

@@ -21,21 +21,21 @@ namespace DRAVERIX
             // Invariant culture means "145,5" also fails.
             if (!string.IsNullOrEmpty(freq) && freq.Count(c => c == '.') <= 1 && freq[0] != '.')
             {
-                double freqDia = 0;
+                double freqValue = 0;
                 if (Double.TryParse(freq,
                    System.Globalization.NumberStyles.Float,
                    System.Globalization.CultureInfo.InvariantCulture.NumberFormat,
-                   out freqDia))
+                   out freqValue))
                 {
                     // Rounding to 6 decimals (whole Hz) happens before comparing, so 145.0000004
                     // is treated as 145.
-                    freqDia = Math.Round(Convert.ToDouble(freq, System.Globalization.CultureInfo.InvariantCulture), 6);
+                    freqValue = Math.Round(Convert.ToDouble(freq, System.Globalization.CultureInfo.InvariantCulture), 6);
                     // Include flags choose <= or <. With an exclusive minimum of 18, "18" is
                     // FreqOutRange; with an inclusive one, it is FreqOk.
                     Func<double, double, bool> minCompare = minFreqInclude ? new Func<double, double, bool>((a, b) => a <= b) : new Func<double, double, bool>((a, b) => a < b);
                     Func<double, double, bool> maxCompare = maxFreqInclude ? new Func<double, double, bool>((a, b) => a >= b) : new Func<double, double, bool>((a, b) => a > b);
 
-                    if (minCompare(minFreq, freqDia) && maxCompare(maxFreq, freqDia))
+                    if (minCompare(minFreq, freqValue) && maxCompare(maxFreq, freqValue))
                     {
                         return EnumFreqStatus.FreqOk;
                     }

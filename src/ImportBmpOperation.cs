@@ -148,11 +148,11 @@ namespace DRAVERIX
             {
                 // Only 1-bit indexed images take the monochrome path. Every other pixel format is
                 // sent as 16-bit colour.
-                int bbp = 24;//每象素位数
+                int bpp = 24;//每象素位数
                 if (image.PixelFormat == PixelFormat.Format1bppIndexed)
-                    bbp = 1;//指示1位元单色
+                    bpp = 1;//指示1位元单色
                 else
-                    bbp = 24;
+                    bpp = 24;
                 // Fixed 1 MiB buffer prefilled with 0xFF; only the first byteBmpData bytes decide
                 // how much is sent. Image data larger than this throws and the method returns
                 // false, e.g. a colour image of more than 524288 pixels.
@@ -164,7 +164,7 @@ namespace DRAVERIX
                 byteBmpData = 0;
                 // Each byte is a column of 8 vertically stacked pixels, bit k being row i*8+k, so
                 // bit 0 is the top. A 128x64 image gives 8 byte rows of 128 = 1024 bytes.
-                if (bbp == 1)//如果为1位元单色 则 8x1 方式一个字节
+                if (bpp == 1)//如果为1位元单色 则 8x1 方式一个字节
                 {
                     Bitmap bitmap = new Bitmap(image);
                     int i = 0;
