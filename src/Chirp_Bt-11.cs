@@ -397,7 +397,6 @@ namespace DRAVERIX
                     {
                         if (objMatch.Groups["DCS"].Success == true)
                         {
-                            String strDCS = objMatch.Groups["DCS"].Value;
                             String strDCode = objMatch.Groups["dcode"].Value;
                             String strDFlag = objMatch.Groups["dflag"].Value;
                             String xTempDcode = ((int.TryParse(strDCode, out var i) ? i : 0).ToString()).PadLeft(3, '0').Substring(0, 3);
@@ -421,8 +420,6 @@ namespace DRAVERIX
                         }
                         else
                         {
-                            String strOFF = objMatch.Groups["OFF"].Value;
-
                             crossMode = crossMode.Replace("TxTone", "");
                             rToneFreq = "67.0";
                             dtcsCode = "023";
@@ -446,7 +443,6 @@ namespace DRAVERIX
                     {
                         if (objMatch2.Groups["DCS"].Success == true)
                         {
-                            String strDCS = objMatch2.Groups["DCS"].Value;
                             String strDCode = objMatch2.Groups["dcode"].Value;
                             String strDFlag = objMatch2.Groups["dflag"].Value;
                             String xTempDcode = ((int.TryParse(strDCode, out var i) ? i : 0).ToString()).PadLeft(3, '0').Substring(0, 3);
@@ -470,8 +466,6 @@ namespace DRAVERIX
                         }
                         else
                         {
-                            String strOFF = objMatch2.Groups["OFF"].Value;
-
                             crossMode = crossMode.Replace("RxTone", "");
                             cToneFreq = "67.0";
                             rxDtcsCode = "023";
@@ -490,7 +484,7 @@ namespace DRAVERIX
                     // "->".
                     tone = crossMode != "->" ? "Cross" : "";
                     // For example, "N->R" becomes "NR".
-                    dtcsPolarity = dtcsPolarity = dtcsPolarity.Replace("->", "");
+                    dtcsPolarity = dtcsPolarity.Replace("->", "");
                     crossMode = crossMode != "->" ? crossMode : "Tone->Tone";
 
                     // 静噪模式

@@ -214,9 +214,7 @@ namespace DRAVERIX
                     {
                         for (int j = 0; j < image.Height; j++)
                         {
-                            Color pix;
-                            pix = bitmap.GetPixel(i, j);
-                            dbmp24.SetPixel(i, j, pix);
+                            dbmp24.SetPixel(i, j, bitmap.GetPixel(i, j));
                         }
                     }
                     for (int j = 0; j < dbmp24.Height; j++)
@@ -256,7 +254,7 @@ namespace DRAVERIX
         {
             flagRetry = false;
             comStep = IMPORT_STEP.Step_HandShakeJump1;
-            byte[] bytesToSend = new byte[1]; ;
+            byte[] bytesToSend = new byte[1];
             while (true)
             {
                 if (!flagRetry)
@@ -273,9 +271,9 @@ namespace DRAVERIX
                         if (sP.BytesToRead >= 1)
                         {
                             sP.Read(bufData, 0, 1);
-                            if (bufData[0] == (byte)0x06)
+                            if (bufData[0] == 0x06)
                             {
-                                bufData[0] = (byte)0x44;
+                                bufData[0] = 0x44;
                                 sP.Write(bufData, 0, 1);
                                 overTimer.Stop();
                                 sP.Close();
@@ -548,8 +546,7 @@ namespace DRAVERIX
         private byte[] AnalysisPackage(byte[] buf)
         {
             byte[] arr;
-            int LEN = 0;
-            LEN = buf[4];
+            int LEN = buf[4];
             LEN <<= 8;
             LEN |= buf[5];
             if (LEN != 0)
@@ -586,7 +583,7 @@ namespace DRAVERIX
             int i, j;
             for (i = 0; i < count; i++)
             {
-                inword = Convert.ToInt32(dat[offset + i]);
+                inword = dat[offset + i];
                 crc = crc ^ (inword << 8);
                 for (j = 0; j < 8; j++)
                 {

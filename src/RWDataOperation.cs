@@ -1080,9 +1080,8 @@ namespace DRAVERIX
         /// </summary>
         private short GetModulationSSBCHBeatFreqOffset_HexToStr(byte[] dat, int offset)
         {
-            short ret = 0;
             short temp = (short)((dat[offset + 1]) << 8);
-            ret = (short)(temp + ((short)(dat[offset])));
+            short ret = (short)(temp + dat[offset]);
 
             if ((short.MinValue + 8 > ret) || (ret > 27240))
                 ret = 0;
@@ -1407,12 +1406,10 @@ namespace DRAVERIX
 
         private void SetQTInfo_StrToHex(Channel channel, byte[] buf)
         {
-            byte[] rxData = new byte[2];
-            byte[] txData = new byte[2];
-            rxData = this.SetSubaudio_StrToHex(channel.RxQT);
+            byte[] rxData = this.SetSubaudio_StrToHex(channel.RxQT);
             buf[8] = rxData[0];
             buf[9] = rxData[1];
-            txData = this.SetSubaudio_StrToHex(channel.TxQT);
+            byte[] txData = this.SetSubaudio_StrToHex(channel.TxQT);
             buf[10] = txData[0];
             buf[11] = txData[1];
         }
@@ -1569,8 +1566,7 @@ namespace DRAVERIX
 
         private void SetVFOQT_StrToHex(string rxQT, string txQT, byte[] buf)
         {
-            byte[] temp = new byte[2];
-            temp = this.SetSubaudio_StrToHex(rxQT);
+            byte[] temp = this.SetSubaudio_StrToHex(rxQT);
             buf[8] = temp[0];
             buf[9] = temp[1];
             temp = this.SetSubaudio_StrToHex(txQT);

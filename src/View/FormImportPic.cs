@@ -7,7 +7,6 @@ namespace DRAVERIX.View
     using System.Drawing.Imaging;
     using System.IO;
     using System.IO.Ports;
-    using System.Runtime.CompilerServices;
     using System.Threading;
     using System.Windows.Forms;
 
@@ -118,8 +117,7 @@ namespace DRAVERIX.View
                         // ProgressUpdate_ComInfo invokes it from the worker.
                         this.delProgressValue = new delUpdateProgressValue(this.UpdateProgressValue);
                         ImportBmpOperation importOperation = new ImportBmpOperation(this.sP, this.pictureBox.Image);
-                        ParameterizedThreadStart start = new ParameterizedThreadStart(this.Task_Communication);
-                        this.threadCommunication = new Thread(start);
+                        this.threadCommunication = new Thread(new ParameterizedThreadStart(this.Task_Communication));
                         // The operation, holding the open port and the previewed image, is handed
                         // to the worker as its start argument.
                         this.threadCommunication.Start(importOperation);
@@ -155,8 +153,7 @@ namespace DRAVERIX.View
                         attributes &= ~FileAttributes.ReadOnly;
                         File.SetAttributes(dialog.FileName, attributes);
                     }
-                    string filename = dialog.FileName;
-                    Image image = Image.FromFile(filename);
+                    Image image = Image.FromFile(dialog.FileName);
                     // The preview box has the exact pixel size of the device screen, so the image
                     // must match it in both dimensions.
                     if ((image.Width != this.pictureBox.Width) || (image.Height != this.pictureBox.Height))
@@ -337,8 +334,7 @@ namespace DRAVERIX.View
                 {
                     this.threadCommunication.Suspend();
                 }
-                bool result = false;
-                this.Task_CommunicationResult(result);
+                this.Task_CommunicationResult(false);
             }
         }
 
