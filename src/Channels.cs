@@ -19,20 +19,20 @@ namespace DRAVERIX
         private String rxQT = "OFF";          // 接收静噪QT
         private String txQT = "OFF";          // 发射静噪QT
 
-        private int signallingGroup = 0;	//信令组——>OK
-        private int pttId = 0;		//PTT ID	——>OK
+        private int signallingGroup = 0;	//信令组
+        private int pttId = 0;		//PTT ID
         /// <summary>
         /// In the CHIRP export, 0 maps to 8.0W, 1 to 4.0W and any other value to 1.0W.
         /// </summary>
         private int txPower = 0;			//发射功率
-        private int scram = 0;			//加解扰	——>OK
+        private int scram = 0;			//加解扰
         /// <summary>
         /// BandWide 0 is wide and any other value is narrow. RxModulation 0 is FM and any other
         /// value is AM.
         /// </summary>
         private int bandWide = 0;			//带宽（窄带、宽带）
-        private int encrypt = 0;			//加密	——>OK
-        private int busyLockout = 0;		//忙锁	——>OK
+        private int encrypt = 0;			//加密
+        private int busyLockout = 0;		//忙锁
         /// <summary>
         /// Starts at 1, meaning the channel is in the scan list. Only 0 is exported as CHIRP skip
         /// "S".
@@ -42,7 +42,7 @@ namespace DRAVERIX
         private int learnFHSS = 0;          //FHSS学习
         private String fhssCode = "";
 
-        private String chName = "";			//信道名称 ——>OK
+        private String chName = "";			//信道名称
 
         public Channel()
         {
